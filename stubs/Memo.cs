@@ -12,8 +12,6 @@ namespace Soneta.Business
 
     public MemoText Clone() => new MemoText(value);
 
-    public override string ToString() => value ?? "";
-
     public static implicit operator string(MemoText memo) => memo?.value;
     public static implicit operator MemoText(string value) => new MemoText(value);
   }
