@@ -96,11 +96,11 @@ namespace Soneta.Business
       Session.Log(this);
       OnDeleting();
       State = RowState.Deleted;
-      Session.ResetKeys();
       OnDeleted();
     }
 
-    protected void ResyncSet(KeyInfo keyInfo) => Session.Keys[keyInfo].Reset();
+    /// <summary>Keys sort on each read, so there is nothing to bring in step.</summary>
+    protected void ResyncSet(KeyInfo keyInfo) { }
 
     protected MemoText CreateMemoText(string name) => new MemoText((string)StoredMemo(name));
 

@@ -75,12 +75,6 @@ namespace Soneta.Business
     /// <summary>Keeps the row as it was before the open transaction first touched it.</summary>
     internal void Log(Row row) => transaction?.Log(row);
 
-    internal void ResetKeys()
-    {
-      foreach (var key in Keys.Values)
-        key.Reset();
-    }
-
     internal void Closed(Transaction closed)
     {
       if (transaction == closed)
@@ -132,7 +126,6 @@ namespace Soneta.Business
         row.Editing = editing;
       }
       before.Clear();
-      session.ResetKeys();
       session.Closed(this);
     }
   }

@@ -83,7 +83,6 @@ namespace Soneta.Business
       row.State = RowState.Added;
       (row as GuidedRow)?.GiveGuid();
       Rows.Add(row.ID, row);
-      Session.ResetKeys();
       row.OnAdded();
     }
 
@@ -138,8 +137,6 @@ namespace Soneta.Business
       return 0;
     });
 
-    private List<Row> sorted;
-
     protected Key(Table table) { Table = table; }
 
     public Table Table { get; }
@@ -148,10 +145,8 @@ namespace Soneta.Business
 
     internal object[] Data(Row row) => GetData(row, row.Rec);
 
-    /// <summary>The live rows of the table in key order, kept until the table or a key field changes.</summary>
-    internal List<Row> Sorted => sorted ??= Table.Live.OrderBy(Data, order).ToList();
-
-    internal void Reset() => sorted = null;
+    /// <summary>The live rows of the table in key order, sorted on each read so edits are always in step.</summary>
+    internal IEnumerable<Row> Sorted => Table.Live.OrderBy(Data, order);
   }
 
   public abstract class Key<T> : Key, IEnumerable<T>
