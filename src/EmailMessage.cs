@@ -46,8 +46,8 @@ namespace DorbeNor.Enova.Emails
       try
       {
         LastSendTryDate = DateTime.Now;
-        // The returned task is not awaited, so only errors thrown synchronously reach the catch.
-        mess.SendMailAsync();
+        // Waits for the send to finish, so a failed delivery reaches the catch.
+        mess.SendMailAsync().GetAwaiter().GetResult();
 
         LastErrorMessage = "";
         MessageStatus = MessageSendingStatus.Sent;

@@ -12,7 +12,7 @@ namespace DorbeNor.Enova.Emails
     /// </summary>
     public static void SendAwaitingMessages(Session session)
     {
-      var workerSession = session.Login.CreateSession(false, false);
+      using var workerSession = session.Login.CreateSession(false, false);
       using (var trans = workerSession.Logout(true))
       {
         var emails = EmailsModule.GetInstance(workerSession).EmailMessages

@@ -44,8 +44,8 @@ namespace Soneta.Core
     public void AddToBCC(string bcc) => message.Bcc.Add(bcc);
     public void AddAttachment(string fileName, Stream content) => message.Attachments.Add(new Attachment(content, fileName));
 
-    /// <summary>Delivers at once: what SmtpClient throws reaches the caller as thrown.</summary>
-    public Task SendMailAsync()
+    /// <summary>Delivers asynchronously: a failed delivery faults the returned task.</summary>
+    public async Task SendMailAsync()
     {
       using (message)
       using (var client = new SmtpClient())
@@ -53,9 +53,8 @@ namespace Soneta.Core
         message.From = new MailAddress(Environment.GetEnvironmentVariable("MAIL_FROM"));
         client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
         client.PickupDirectoryLocation = Environment.GetEnvironmentVariable("MAIL_PICKUP_DIR");
-        client.Send(message);
+        await client.SendMailAsync(message);
       }
-      return Task.CompletedTask;
     }
   }
 }

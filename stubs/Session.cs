@@ -46,7 +46,7 @@ namespace Soneta.Business
     internal IEnumerable<T> Values => items.Values;
   }
 
-  public sealed class Session : ISessionable
+  public sealed class Session : ISessionable, IDisposable
   {
     private Transaction transaction;
 
@@ -74,6 +74,9 @@ namespace Soneta.Business
 
     /// <summary>Keeps the row as it was before the open transaction first touched it.</summary>
     internal void Log(Row row) => transaction?.Log(row);
+
+    /// <summary>Closes the session; a transaction left open puts its rows back.</summary>
+    public void Dispose() => transaction?.Dispose();
 
     internal void Closed(Transaction closed)
     {

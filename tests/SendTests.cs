@@ -55,8 +55,8 @@ namespace Emails.Tests
       Environment.SetEnvironmentVariable("MAIL_PICKUP_DIR", Path.Combine(pickup, "missing"));
       var noFolder = Queue.Message(session, "to@example.com");
       noFolder.Send();
-      Assert.Equal(MessageSendingStatus.Error, noFolder.MessageStatus);
-      Assert.StartsWith("Błąd wysyłania wiadomości (", noFolder.LastErrorMessage);
+      Assert.Equal((MessageSendingStatus.Error, "Błąd wysyłania wiadomości (Failure sending mail.)"),
+        (noFolder.MessageStatus, noFolder.LastErrorMessage));
     }
 
     [Fact]
